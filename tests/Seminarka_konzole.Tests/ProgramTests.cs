@@ -15,7 +15,7 @@ namespace Seminárka_konzole.Tests
             var vystup = new StringWriter();
             Console.SetIn(new StringReader(string.Join("\n", radky) + "\n\n"));
             Console.SetOut(vystup);
-            Assembly.Load("Semin_rka_jalrivex").EntryPoint.Invoke(null, new object[] { new string[0] });
+            Assembly.Load("Seminarka_konzole").EntryPoint.Invoke(null, new object[] { new string[0] });
             return vystup.ToString();
         }
 
